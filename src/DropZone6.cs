@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class DropZone6: MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	void OnTriggerEnter(Collider col)
+	{
+		if (col.gameObject.tag == "tractor")
+		{
+			GameObject.Find ("Truck").GetComponent<Rigidbody> ().isKinematic = true; 
+			PlayerPrefs.SetInt ("Level6",1);
+			Application.LoadLevel ("LevelComplete");
+			Destroy (gameObject);
+
+		}
+
+
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class MAinne : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		PlayerPrefs.SetInt ("Next",0);
+
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
