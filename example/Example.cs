@@ -109,7 +109,7 @@ public static class Example
 		Add<Luggage>("Luggage");
 		for (int i = 1; i <= 3; i++)
 			Add<destroyer>("Cargo" + i);
-		var cargo = Engine.Objects.First(o => o.name == "Cargo1");
+		var cargo = Find("Cargo1");
 		cargo.AddComponent<Rigidbody>();
 		cargo.AddComponent<Stoprotation>().Truck = truck;
 		Make("Ground").layer = 10;
