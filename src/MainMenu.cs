@@ -96,12 +96,12 @@ public class MainMenu : MonoBehaviour
 
 		if (GUI.Button (More,string.Empty,MoreS))
 		{
-			Application.LoadLevel ("Levels");
+			Application.OpenURL ("https://play.google.com/store/apps/developer?id=ZenvaTro&hl=en");
 		}
 
 		if (GUI.Button (RateUS,string.Empty,RateUSS))
 		{
-			Application.LoadLevel ("Levels");
+			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.struct.tractor.drive.simulator.farminggame");
 		}
 
 		if (GUI.Button (Exit,string.Empty,ExitS))
