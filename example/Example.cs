@@ -146,8 +146,8 @@ public static class Example
 		Add<AudioSource>("MainmenuSound");
 
 		Add<Stars>("Stars").FilledStars = Enumerable.Range(1, 30).Select(i => Make("Star" + i)).ToArray();
-		Add<MAinne>("MAinne");
-		Add<asas>("asas");
+		Add<ResetNextOnStart>("ResetNextOnStart");
+		Add<ResetNextOnFocusLoss>("ResetNextOnFocusLoss");
 		Add<StartAppBackPlugin>("StartAppBackPlugin");
 		Layout(Add<MainMenu>("MainMenu"));
 	}

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class asas : MonoBehaviour {
+public class ResetNextOnFocusLoss : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
@@ -15,9 +15,9 @@ public class asas : MonoBehaviour {
     /// <summary>
     /// Focus lost sets the Next key to 0; focus regained only logs.
     /// </summary>
-    void OnApplicationFocus(bool pauseStatus)
+    void OnApplicationFocus(bool hasFocus)
     {
-        if (pauseStatus)
+        if (hasFocus)
                 print("something"); // Use this code to do something when game is resumed
         else
            PlayerPrefs.SetInt("Next",0); // Use this code to do something when game is paused

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class MAinne : MonoBehaviour {
+public class ResetNextOnStart : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
