@@ -116,7 +116,7 @@ public static class Example
 		Make("GameOverZone").tag = "gameover";
 		Add<Levelfail>("Levelfail");
 		Add<GateAnimPlay>("Gate").gameObject.AddComponent<Animation>();
-		Add<BOxpla>("GateTrigger").gameObject.AddComponent<Collider>();
+		Add<GateTrigger>("GateTrigger").gameObject.AddComponent<Collider>();
 		Add<TractorPoint>("TractorPoint").Tractor = truck;
 		Add<WheelRotations>("Wheel").tyre = Make("Tyre");
 		if (level >= 5 && level <= 9)

@@ -7,13 +7,13 @@ public class GateAnimPlay : MonoBehaviour
 	void Start ()
 	{
 	
-		BOxpla.Play = false;
+		GateTrigger.Play = false;
 	}
 	
 	// Update is called once per frame
 	void Update ()
 	{
-		if(BOxpla.Play == true)
+		if(GateTrigger.Play == true)
 		{
 			gameObject.GetComponent<Animation> ().Play ();
 		}

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Sits on the gate's trigger. Entering it with the tractor tells GateAnimPlay to open the gate.
 /// </summary>
-public class BOxpla : MonoBehaviour {
+public class GateTrigger : MonoBehaviour {
 	public static bool Play;
 
 	void OnTriggerEnter(Collider col)
