@@ -10,8 +10,8 @@ public class GUIManager : MonoBehaviour
 	public GameObject Loading;
 
 	bool Once;
-	bool ShowUnity = false;
-	bool ShowAdmob = false;
+	bool ShowGameOverAd = false;
+	bool ShowLevelCompleteAd = false;
 	bool ShowPauseAd = false;
 	int gearchangecounter = 0;
 
@@ -46,7 +46,7 @@ public class GUIManager : MonoBehaviour
 	{	
 		gearchangecounter = 0;
 		SettingsCounter = 0;
-		ShowUnity = true;
+		ShowGameOverAd = true;
 		ShowPauseAd = true;
 		Parking.LevelDone = false;
 		PausePanel.SetActive (false);
@@ -59,7 +59,7 @@ public class GUIManager : MonoBehaviour
 		Once = true;
 		AdsManager.Instance.InitUnityadd("YOUR_UNITY_ADS_GAME_ID");//unity add
 		AdsManager.Instance.InitHeyzappadd("YOUR_HEYZAP_PUBLISHER_ID");
-		ShowAdmob = true;
+		ShowLevelCompleteAd = true;
 		ShowPauseAd = true;
 		isPaused = false;
 		Luggage.Over = false;
@@ -166,9 +166,9 @@ public class GUIManager : MonoBehaviour
 		}
 	
 		if (Luggage.Over) {
-			if (ShowUnity) {
+			if (ShowGameOverAd) {
 				AdsManager.Instance.ShowHeyzappadd();
-				ShowUnity = false;
+				ShowGameOverAd = false;
 			}
 			isPaused = false;
 			Tractor.GetComponent <RCCCarControllerV2> ().steeringWheelControl = false;
@@ -187,9 +187,9 @@ public class GUIManager : MonoBehaviour
 			isPaused = false;
 			Tractor.GetComponent <RCCCarControllerV2> ().steeringWheelControl = false;
 
-			if (ShowAdmob) {
+			if (ShowLevelCompleteAd) {
 				AdsManager.Instance.ShowUnityAdd ();
-				ShowAdmob = false;
+				ShowLevelCompleteAd = false;
 			}
 			LevelComplete.SetActive (true);
 			Time.timeScale = 0f;
