@@ -10,8 +10,8 @@ public class MenuManager : MonoBehaviour
     public GameObject MainPanel;
     public GameObject LevelSelection;
     private float timer;
-    bool timerbool;
-    bool Startap;
+    bool timerRunning;
+    bool ShowStartAppAd;
     public UnityEngine.UI.Button BLevel2, BLevel3, BLevel4, BLevel5, BLevel6, BLevel7, BLevel8, BLevel9, BLevel10;
     public GameObject Loading;
     public UnityEngine.UI.Text Levelstext;
@@ -33,12 +33,12 @@ public class MenuManager : MonoBehaviour
         // Every button except level 1 starts locked. Update re-enables buttons from PlayerPrefs on
         // the next frame.
         Once = true;
-        timerbool = false;
+        timerRunning = false;
         // The StartApp SDK is initialised here, before Back can ask AdsManager to show an ad.
         AdsManager.Instance.InitStartApp();
         // This allows one interstitial on the first Back. Back clears it, so later Back presses
         // show no ad while this menu instance lives.
-        Startap = true;
+        ShowStartAppAd = true;
         timer = 5.0f;
         // Resets the time scale in case the previous scene left it changed. The countdown below
         // relies on Time.deltaTime, which is scaled.
@@ -59,8 +59,8 @@ public class MenuManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The countdown only runs after a level button has set timerbool.
-        if (timerbool)
+        // The countdown only runs after a level button has set timerRunning.
+        if (timerRunning)
         {
             timer -= Time.deltaTime;
         }
@@ -168,11 +168,11 @@ public class MenuManager : MonoBehaviour
         LevelSelection.SetActive(false);
         MainPanel.SetActive(true);
 
-        // Startap limits this to one StartApp interstitial per menu instance.
-        if (Startap)
+        // ShowStartAppAd limits this to one StartApp interstitial per menu instance.
+        if (ShowStartAppAd)
         {
             AdsManager.Instance.ShowStartApp();
-            Startap = false;
+            ShowStartAppAd = false;
         }
         
 
@@ -184,7 +184,7 @@ public class MenuManager : MonoBehaviour
         PlayerPrefs.SetInt("Level", 1);
         Loading.SetActive(true);
         Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 1";
-        timerbool = true;
+        timerRunning = true;
         // Level 1 has no unlock check, so it is always playable.
         SceneManager.LoadScene(1);
      
@@ -200,7 +200,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 2);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 2";
-            timerbool = true;
+            timerRunning = true;
             // Every level loads build index 1. Only the "Level" key tells them apart.
             SceneManager.LoadScene(1);
         }
@@ -216,7 +216,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 3);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 3";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
@@ -230,7 +230,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 4);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 4";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
@@ -244,7 +244,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 5);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 5";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
@@ -258,7 +258,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 6);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 6";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
@@ -272,7 +272,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 7);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 7";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
@@ -286,7 +286,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 8);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 8";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
@@ -300,7 +300,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 9);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 9";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
@@ -314,7 +314,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("Level", 10);
             Loading.SetActive(true);
             Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 10";
-            timerbool = true;
+            timerRunning = true;
             SceneManager.LoadScene(1);
         }
         
