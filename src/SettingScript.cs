@@ -8,42 +8,42 @@ public class SettingScript : MonoBehaviour {
 
     public GameObject ButtonsTick, SteeringTick, TiltTick;
     public UnityEngine.UI.Slider MusicSlider;
-    AudioSource Ad;
+    AudioSource MusicSource;
     private void Update()
     {
         // The slider is forced to the saved value every frame. MusicSchange must save on each
         // slider change, or the slider snaps back. A missing key reads as 0, so volume starts
         // muted.
         MusicSlider.value = PlayerPrefs.GetFloat("MusicVol");
-        Ad.volume = PlayerPrefs.GetFloat("MusicVol");
+        MusicSource.volume = PlayerPrefs.GetFloat("MusicVol");
     }
     public void MusicSchange()
     {
         PlayerPrefs.SetFloat("MusicVol", MusicSlider.value);
-        Ad.volume = PlayerPrefs.GetFloat("MusicVol");
+        MusicSource.volume = PlayerPrefs.GetFloat("MusicVol");
     }
     // Use this for initialization
     void Start () {
         // Needs a scene object named exactly "MainmenuSound" with an AudioSource. Otherwise Start
-        // throws and Update hits a null Ad.
-        Ad = GameObject.Find("MainmenuSound").GetComponent<AudioSource>();
-        int cnt = PlayerPrefs.GetInt("Controls");
+        // throws and Update hits a null MusicSource.
+        MusicSource = GameObject.Find("MainmenuSound").GetComponent<AudioSource>();
+        int controls = PlayerPrefs.GetInt("Controls");
         // Only 0, 1 and 2 set a tick mark. Any other value leaves the ticks as the scene set them.
-        if (cnt == 1)
+        if (controls == 1)
         {
             print("Control 2");
             ButtonsTick.SetActive(false);
             SteeringTick.SetActive(true);
             TiltTick.SetActive(false);
         }
-        else if (cnt == 0)
+        else if (controls == 0)
         {
             print("Control 1");
             TiltTick.SetActive(false);
             ButtonsTick.SetActive(true);
             SteeringTick.SetActive(false);
         }
-        else if (cnt == 2)
+        else if (controls == 2)
         {
             print("Control 3");
             ButtonsTick.SetActive(false);
