@@ -8,7 +8,7 @@ public class Timer : MonoBehaviour
     /// <summary>
     /// Star rating from 1 to 3; it stays 0 until a rating is given, and 0 saves nothing.
     /// </summary>
-    int counter;
+    int stars;
 
     public GameObject Straws;
     public GameObject Barrels;
@@ -28,7 +28,7 @@ public class Timer : MonoBehaviour
     {
         // Luggage.Over is static, so it is cleared here or it would carry over from the last run.
         Luggage.Over = false;
-        counter = 0;
+        stars = 0;
     }
 
     // Update is called once per frame
@@ -119,36 +119,36 @@ public class Timer : MonoBehaviour
         }
         // Ratings are checked every frame while LevelDone holds: above 0.5 is 3 stars, between 0.3
         // and 0.5 is 2, below 0.3 is 1. A fill of exactly 0.5 or 0.3 matches none and keeps the
-        // last counter.
+        // last rating.
         if (HealthBar.fillAmount > 0.5 && Parking.LevelDone)
         {
             Expressions.GetComponent<Text>().text = "Excellent!";
-            counter = 3;
+            stars = 3;
         }
         if (HealthBar.fillAmount < 0.5 && HealthBar.fillAmount > 0.3 && Parking.LevelDone)
         {
             Expressions.GetComponent<Text>().text = "Satisfactory!";
-            counter = 2;
+            stars = 2;
         }
         if (HealthBar.fillAmount < 0.3 && Parking.LevelDone)
         {
             Expressions.GetComponent<Text>().text = "Poor!";
-            counter = 1;
+            stars = 1;
         }
 
         // Saves the rating under FS plus the level number, e.g. FS4 for level 4, rewriting it
-        // every frame once counter is nonzero.
+        // every frame once stars is nonzero.
         if (PlayerPrefs.GetInt("Level") == 1)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS1", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS1", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS1", 3);
             }
@@ -156,135 +156,135 @@ public class Timer : MonoBehaviour
 
         if (PlayerPrefs.GetInt("Level") == 2)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS2", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS2", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS2", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 3)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS3", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS3", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS3", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 4)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS4", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS4", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS4", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 5)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS5", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS5", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS5", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 6)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS6", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS6", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS6", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 7)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS7", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS7", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS7", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 8)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS8", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS8", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS8", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 9)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS9", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS9", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS9", 3);
             }
         }
         if (PlayerPrefs.GetInt("Level") == 10)
         {
-            if (counter == 1)
+            if (stars == 1)
             {
                 PlayerPrefs.SetInt("FS10", 1);
             }
-            else if (counter == 2)
+            else if (stars == 2)
             {
                 PlayerPrefs.SetInt("FS10", 2);
             }
-            else if (counter == 3)
+            else if (stars == 3)
             {
                 PlayerPrefs.SetInt("FS10", 3);
             }
