@@ -32,7 +32,7 @@ public class MainMenu : MonoBehaviour
 	public Rect BackR;
 	public GUIStyle BackS;
 
-	bool once;
+	bool showSettings;
 
 	float native_width = 1280;
 	float native_height = 800;
@@ -40,7 +40,7 @@ public class MainMenu : MonoBehaviour
 
 	void Start ()
 	{
-		once = false;
+		showSettings = false;
 		PlayerPrefs.SetInt ("Next",0);
 	}
 
@@ -63,7 +63,7 @@ public class MainMenu : MonoBehaviour
 		GUI.Box (BackR, string.Empty, BackS);
 		GUI.Box (Panel, string.Empty, PanelS);
 
-		if (once) {
+		if (showSettings) {
 			
 			GUI.Box (SettingsPanel, string.Empty, SettingsR);
 
@@ -84,7 +84,7 @@ public class MainMenu : MonoBehaviour
 		if (GUI.Button (Settings, string.Empty, SettingsS)) {
 
 
-			once = true;
+			showSettings = true;
 		}
 
 
