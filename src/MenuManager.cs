@@ -183,7 +183,7 @@ public class MenuManager : MonoBehaviour
         // the loaded scene reads it.
         PlayerPrefs.SetInt("Level", 1);
         Loading.SetActive(true);
-        Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 1";
+        Levelstext.text = "Level 1";
         timerRunning = true;
         // Level 1 has no unlock check, so it is always playable.
         SceneManager.LoadScene(1);
@@ -199,7 +199,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 2);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 2";
+            Levelstext.text = "Level 2";
             timerRunning = true;
             // Every level loads build index 1. Only the "Level" key tells them apart.
             SceneManager.LoadScene(1);
@@ -215,7 +215,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 3);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 3";
+            Levelstext.text = "Level 3";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }
@@ -229,7 +229,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 4);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 4";
+            Levelstext.text = "Level 4";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }
@@ -243,7 +243,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 5);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 5";
+            Levelstext.text = "Level 5";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }
@@ -257,7 +257,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 6);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 6";
+            Levelstext.text = "Level 6";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }
@@ -271,7 +271,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 7);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 7";
+            Levelstext.text = "Level 7";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }
@@ -285,7 +285,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 8);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 8";
+            Levelstext.text = "Level 8";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }
@@ -299,7 +299,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 9);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 9";
+            Levelstext.text = "Level 9";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }
@@ -313,7 +313,7 @@ public class MenuManager : MonoBehaviour
         {
             PlayerPrefs.SetInt("Level", 10);
             Loading.SetActive(true);
-            Levelstext.GetComponent<UnityEngine.UI.Text>().text = "Level 10";
+            Levelstext.text = "Level 10";
             timerRunning = true;
             SceneManager.LoadScene(1);
         }

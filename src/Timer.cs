@@ -122,17 +122,17 @@ public class Timer : MonoBehaviour
         // last rating.
         if (HealthBar.fillAmount > 0.5 && Parking.LevelDone)
         {
-            Expressions.GetComponent<Text>().text = "Excellent!";
+            Expressions.text = "Excellent!";
             stars = 3;
         }
         if (HealthBar.fillAmount < 0.5 && HealthBar.fillAmount > 0.3 && Parking.LevelDone)
         {
-            Expressions.GetComponent<Text>().text = "Satisfactory!";
+            Expressions.text = "Satisfactory!";
             stars = 2;
         }
         if (HealthBar.fillAmount < 0.3 && Parking.LevelDone)
         {
-            Expressions.GetComponent<Text>().text = "Poor!";
+            Expressions.text = "Poor!";
             stars = 1;
         }
 
