@@ -133,7 +133,7 @@ public class GUIManager : MonoBehaviour
 
 		}
 
-		//gear change paaarrt
+		//gear change part
 
 
 		if (gearchangecounter == 0) {
